@@ -1,14 +1,9 @@
 using AngleSharp.Text;
-using Mapster;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using Obsalin.Shared;
-using Serenity;
-using Serenity.Data;
-using Serenity.Services;
-using Serenity.Web;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices.ComTypes;
 using System.Runtime.Remoting.Messaging;
@@ -20,5 +15,32 @@ namespace Obsalin
 {
     public partial class FrmRealEstateAm : FrmWithCallBack
     {
+        public AppSession Session;
+
+        public FrmRealEstateAm(Account account, dynamic frmMenu)
+        {
+            InitializeComponent();
+
+            Session = new AppSession(account.Code, Name, new AppSettings());
+            BtnOptions.Text = TranslationText.Current.Options;
+        }
+
+        public void Start()
+        {
+            Session.IsProcessing = true;
+            Show();
+        }
+
+        public void ResetCount()
+        {
+            Session.JmlInsert = 0;
+            Session.JmlUpdate = 0;
+            Session.JmlIgnored = 0;
+        }
+
+        private void BtnOptions_Click(object sender, System.EventArgs e)
+        {
+            using (var frm = new FrmRealEstateAmSetting(Session)) frm.ShowDialog(this);
+        }
     }
 }

@@ -107,6 +107,7 @@ namespace Obsalin
                 {
                     FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
                 }
+                foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(box.Text);
 
                 step = 3;
                 Session.Config.Username = Username.Text;
@@ -124,11 +125,13 @@ namespace Obsalin
 
                 Session.Config.FilterUrls = FilterUrls.Text;
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
                 App.Debug(String.Format("{0}: {1}", step, ex.Message), "");
+                DialogResult = DialogResult.None;
+                ShowErrorTip(ex.Message);
             }
         }
 
@@ -178,7 +181,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = T.IsSaveOnlyHasPhone;
 
             LblInterval.Text = T.Interval;
-            LblIntervalList.Text = T.GetDetail;
+            LblIntervalList.Text = T.GetList;
             LblIntervalNextPage.Text = T.NextPage;
             LblIntervalDetail.Text = T.GetDetail;
             LblSecond1.Text = T.Seconds;

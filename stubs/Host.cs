@@ -52,6 +52,7 @@ namespace Obsalin
         public string Password { get; } = "Password";
         public string IsSaveOnlyHasPhone { get; } = "Save only leads with a phone";
         public string Interval { get; } = "Interval";
+        public string GetList { get; } = "Get list";
         public string GetDetail { get; } = "Get detail";
         public string NextPage { get; } = "Next page";
         public string Seconds { get; } = "seconds";

@@ -16,6 +16,9 @@ namespace Sunny.UI
             AcceptButton = btnOK;
             CancelButton = btnCancel;
         }
+
+        // Shows the text over the form for a few seconds, without blocking.
+        public void ShowErrorTip(string text) => new ToolTip().Show(text, this, 10, 10, 3000);
     }
 
     public class UITabControl : TabControl { }

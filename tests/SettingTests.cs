@@ -29,6 +29,7 @@ public class SettingTests
             Assert.Equal("0XX XXXXXX", Text(dialog, "PhoneFormat"));
             Assert.Equal("5", Text(dialog, "IntervalListMin"));
             Assert.Equal("10", Text(dialog, "IntervalDetailMax"));
+            Assert.NotEqual(Text(dialog, "LblIntervalDetail"), Text(dialog, "LblIntervalList"));
 
             Type(dialog, "Username", "aram");
             Type(dialog, "Password", "new pass");
@@ -46,7 +47,7 @@ public class SettingTests
         Assert.Equal(0, cfg.IntervalListMin);
         Assert.Equal(12, cfg.IntervalDetailMax);
         Assert.Equal("spam.am", cfg.FilterUrls);
-        Assert.NotEqual(DateTime.MinValue, session.LastUpdate);
+        Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
     }
 
     [Fact]
@@ -63,7 +64,8 @@ public class SettingTests
             Click(dialog, "btnOK");
 
             var cfg = session.Config;
-            Assert.Equal(4, cfg.IntervalListMax);
+            Assert.Equal(DialogResult.None, dialog.DialogResult);
+            Assert.Equal(6, cfg.IntervalListMax);
             Assert.Equal(7, cfg.IntervalNextPageMin);
             Assert.Equal(10, cfg.IntervalDetailMax);
             Assert.Equal("", cfg.FilterUrls);

@@ -64,7 +64,7 @@ namespace Obsalin
 
             this.Name = "FrmRealEstateAmSetting";
             this.ClientSize = new Size(450, 500);
-            this.Load += FrmInstagramSetting_Load;
+            this.Load += FrmRealEstateAmSetting_Load;
             this.btnOK.Click += btnOK_Click;
             this.BtnReset.Click += BtnReset_Click;
             this.PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;

@@ -67,7 +67,7 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmRealEstateAmSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Config);
             SdhInit = true;
